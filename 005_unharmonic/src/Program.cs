@@ -81,7 +81,7 @@ namespace unharmonic
         static void OuttoDataFile()
         {
             string line = t.ToString("0.####") + "\t";
-            line += p1.alpha .ToString().Substring(0, 6) + "\t";
+            line += p1.alpha.ToString("0.####") + "\t";
             line += p2.alpha.ToString("0.####") + "\t";
             line += L.ToString("0.####");
             line += "\n";
