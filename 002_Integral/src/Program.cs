@@ -12,17 +12,15 @@ namespace Integral
             double S = 0;
 
             double x = a;
-            double temp;
 
             // Adds one trapezoid per step; the do-while runs the body at least once even if a is
             // not below b.
             do
             {
-                S += ((F(x) + F((x + h))) / 2) * h;
+                S += ((F(x) + F(x + h)) / 2) * h;
 
-                temp = x + h; 
-                x = temp;
-            } while (temp <= b - h);
+                x += h;
+            } while (x <= b - h);
 
             // The format string prints up to four decimals; the text around the digit pattern is
             // literal.
